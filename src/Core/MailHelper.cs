@@ -63,7 +63,7 @@ namespace Core
         /// Accepts "host" or "host:port", e.g. "mail.example:587" gives host "mail.example" and
         /// port 587.
         /// </summary>
-        private static SmtpClient CreateSmtpClient(string server)
+        internal static SmtpClient CreateSmtpClient(string server)
         {
             int posColon = server.IndexOf(':');
             // A colon at position 0 or a non-numeric port falls back to passing the whole string

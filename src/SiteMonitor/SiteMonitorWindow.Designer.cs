@@ -574,7 +574,7 @@ namespace SiteMonitor
             this.sortByCurrStatusDescMenuItem,
             this.sortByURLDescMenuItem,
             this.sortByOriginalOrderMenuItem});
-            this.sortDropDownButton.Image = Core.Resources2.LogoSmallImage();
+            this.sortDropDownButton.Image = Core.Resources2.LogoSmallImage;
             this.sortDropDownButton.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.sortDropDownButton.Name = StringTable.GetString256();
             this.sortDropDownButton.Size = new System.Drawing.Size(29, 22);

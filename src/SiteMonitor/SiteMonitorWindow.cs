@@ -1038,7 +1038,7 @@ namespace SiteMonitor
 		                    }
 		                    if (sendSMS)
 		                    {
-			                    var pass = Cipher.fn(prefs.smsPass, StringTable.GetString137());
+			                    var pass = Cipher.Decrypt(prefs.smsPass, StringTable.GetString137());
 
 			                    var msg = string.Format("{0} is {1}.", name, res.ToString());
 			                    ISMSGateway gateway = null;
@@ -1093,7 +1093,7 @@ namespace SiteMonitor
 							case EmailPorto.SMTPCred:
 								if (!string.IsNullOrEmpty(prefs.smtpServer) && !string.IsNullOrEmpty(prefs.emailAddrFrom))
 								{
-									var pass = Cipher.fn(prefs.emailpass, StringTable.GetString137());
+									var pass = Cipher.Decrypt(prefs.emailpass, StringTable.GetString137());
 					                string result2;
 					                if (!MailHelper.SendMailWithCredentials(emailmsg, prefs.smtpServer, prefs.emailAddrTo, prefs.emailAddrFrom, prefs.emailuser, pass, prefs.emailssl, out result2))
 						                throw new ApplicationException("Failed to send email: " + result2);
@@ -1104,9 +1104,9 @@ namespace SiteMonitor
 				                if (!string.IsNullOrEmpty(prefs.emailuser) && 
 									!string.IsNullOrEmpty(prefs.emailpass))
 				                {
-					                var pass = Cipher.fn(prefs.emailpass, StringTable.GetString137());
+					                var pass = Cipher.Decrypt(prefs.emailpass, StringTable.GetString137());
 					                string result2;
-						            if (!GmailSender.em(prefs.emailuser, pass, prefs.emailAddrTo, "Web site failure",
+						            if (!GmailSender.Send(prefs.emailuser, pass, prefs.emailAddrTo, "Web site failure",
 							            emailmsg, out result2))
 							            throw new ApplicationException("Failed to send email: " + result2);
 				                }
@@ -1127,11 +1127,11 @@ namespace SiteMonitor
 		        if (!string.IsNullOrEmpty(s))
 		        {
 			        notifyIcon.ShowBalloonTip(5000, StringTable.GetString143(), s, ToolTipIcon.Warning);
-			        notifyIcon.Icon = Resources2.WarningIcon();
+			        notifyIcon.Icon = Resources2.WarningIcon;
 		        }
 		        else
 		        {
-			        notifyIcon.Icon = Resources2.ApplicationIcon();
+			        notifyIcon.Icon = Resources2.ApplicationIcon;
 		        }
 	        }
         }

@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace SiteMonitor
+{
+    internal static class Program
+    {
+        /// <summary>
+        /// Starts the window; the argument /hidden, which the start-up Run value ends with, starts
+        /// it in the tray.
+        /// </summary>
+        [STAThread]
+        private static void Main(string[] args)
+        {
+            AppState.ly = Array.IndexOf(args, "/hidden") >= 0;
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new SiteMonitorWindow());
+        }
+    }
+}
