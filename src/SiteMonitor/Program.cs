@@ -15,7 +15,14 @@ namespace SiteMonitor
             AppState.ly = Array.IndexOf(args, "/hidden") >= 0;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new SiteMonitorWindow());
+            var window = new SiteMonitorWindow();
+            // siteMonitor_Shown minimises a /hidden start; under Mono a minimise made that late
+            // does not hold, one made before the window shows does.
+            if (AppState.ly)
+            {
+                window.WindowState = FormWindowState.Minimized;
+            }
+            Application.Run(window);
         }
     }
 }
