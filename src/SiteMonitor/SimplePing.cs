@@ -23,6 +23,11 @@ namespace SiteMonitor
             {
                 return WebCheckResult.NoMatch;
             }
+            catch (SocketException)
+            {
+                // Mono throws it without the PingException around it.
+                return WebCheckResult.NoMatch;
+            }
             catch (Exception)
             {
                 return WebCheckResult.Failed;
