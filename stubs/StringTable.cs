@@ -1,5 +1,6 @@
 // Stand-in for the program's hidden string table: the real texts are not rebuilt here.
-// Each entry returns the placeholder "String" + N, one method for each N the sources call.
+// Each entry returns the placeholder "String" + N, one method for each N the sources call
+// (entry 408 in the form a filter needs).
 namespace Localization
 {
     internal static class StringTable
@@ -284,7 +285,9 @@ namespace Localization
         public static string GetString405() { return "String405"; }
         public static string GetString406() { return "String406"; }
         public static string GetString407() { return "String407"; }
-        public static string GetString408() { return "String408"; }
+        // Entry 408 is a file dialog filter, which must be "description|pattern" pairs or the
+        // Preferences dialog cannot be made: its placeholder keeps that form.
+        public static string GetString408() { return "String408|*.*"; }
         public static string GetString409() { return "String409"; }
         public static string GetString410() { return "String410"; }
         public static string GetString411() { return "String411"; }

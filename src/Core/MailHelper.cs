@@ -104,7 +104,14 @@ namespace Core
                 }
                 // Default credentials are used here, unlike the variant below that takes an
                 // explicit user and password.
-                Client.UseDefaultCredentials = true;
+                try
+                {
+                    Client.UseDefaultCredentials = true;
+                }
+                catch (NotImplementedException)
+                {
+                    // Mono has no default credentials; there the mail goes without them.
+                }
                 Client.Send(mail);
                 result = true;
             }

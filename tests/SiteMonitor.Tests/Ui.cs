@@ -46,7 +46,9 @@ namespace SiteMonitor.Tests
                     form.DialogResult = DialogResult.Cancel;
                     return;
                 }
-                this.steps.Dequeue()(form);
+                // Run outside the tick, so that a dialog the step opens is worked in turn.
+                var step = this.steps.Dequeue();
+                form.BeginInvoke((Action)(() => step(form)));
             };
             timer.Start();
         }
