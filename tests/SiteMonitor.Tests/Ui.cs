@@ -19,6 +19,7 @@ namespace SiteMonitor.Tests
         private readonly Queue<Action<Form>> steps;
         private readonly Timer timer = new Timer { Interval = 50 };
         private Form last;
+        private Exception error;
 
         /// <summary>
         /// The texts of the message boxes seen, in order.
@@ -48,7 +49,18 @@ namespace SiteMonitor.Tests
                 }
                 // Run outside the tick, so that a dialog the step opens is worked in turn.
                 var step = this.steps.Dequeue();
-                form.BeginInvoke((Action)(() => step(form)));
+                form.BeginInvoke((Action)delegate
+                {
+                    try
+                    {
+                        step(form);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                });
             };
             timer.Start();
         }
@@ -83,9 +95,16 @@ namespace SiteMonitor.Tests
             }
         }
 
+        /// <summary>
+        /// Rethrows what a step threw.
+        /// </summary>
         public void Dispose()
         {
             timer.Dispose();
+            if (error != null)
+            {
+                throw new InvalidOperationException("a dialog step failed", error);
+            }
         }
     }
 }
