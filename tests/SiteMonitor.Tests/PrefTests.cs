@@ -16,18 +16,12 @@ namespace SiteMonitor.Tests
 
         private static Preferences NewPrefs()
         {
-            var prefs = new Preferences { logFolder = Path.GetTempPath() };
-            return prefs;
-        }
-
-        private static T Get<T>(Form dialog, string name)
-        {
-            return Ui.Field<T>(dialog, name);
+            return new Preferences { logFolder = Path.GetTempPath() };
         }
 
         private static void Click(Form dialog, string button)
         {
-            Get<Button>(dialog, button).PerformClick();
+            Ui.Field<Button>(dialog, button).PerformClick();
         }
 
         [Fact]
@@ -38,13 +32,13 @@ namespace SiteMonitor.Tests
                 run.Start();
                 var smsLocked = false;
                 using (var ui = new Ui(
-                    dialog => { Get<TextBox>(dialog, "poll_interval").Text = "x"; Click(dialog, "ok_btn"); },
+                    dialog => { Ui.Field<TextBox>(dialog, "poll_interval").Text = "x"; Click(dialog, "ok_btn"); },
                     Ui.Answer(DialogResult.OK),
                     dialog =>
                     {
-                        smsLocked = !Get<Panel>(dialog, "sms_customPanel").Enabled && !Get<CheckBox>(dialog, "checksms").Enabled;
-                        Get<TextBox>(dialog, "poll_interval").Text = "7";
-                        Get<TextBox>(dialog, "emailto").Text = "admin@example.com";
+                        smsLocked = !Ui.Field<Panel>(dialog, "sms_customPanel").Enabled && !Ui.Field<CheckBox>(dialog, "checksms").Enabled;
+                        Ui.Field<TextBox>(dialog, "poll_interval").Text = "7";
+                        Ui.Field<TextBox>(dialog, "emailto").Text = "admin@example.com";
                         Click(dialog, "ok_btn");
                     }))
                 {
@@ -65,7 +59,7 @@ namespace SiteMonitor.Tests
             foreach (var start in new[] { true, false })
             {
                 var prefs = NewPrefs();
-                using (new Ui(dialog => { Get<CheckBox>(dialog, "runatstartup").Checked = start; Click(dialog, "ok_btn"); }))
+                using (new Ui(dialog => { Ui.Field<CheckBox>(dialog, "runatstartup").Checked = start; Click(dialog, "ok_btn"); }))
                 {
                     Assert.True(Pref.ShowPrefs(ref prefs, false, false));
                 }
@@ -84,20 +78,20 @@ namespace SiteMonitor.Tests
                 var prefs = NewPrefs();
                 Action<Form> test = dialog =>
                 {
-                    Get<RadioButton>(dialog, "smtpradioButton").Checked = true;
-                    Get<TextBox>(dialog, "smtpserver").Text = smtp.Server;
-                    Get<TextBox>(dialog, "emailfrom").Text = "monitor@example.com";
-                    Get<TextBox>(dialog, "emailto").Text = "admin@example.com";
+                    Ui.Field<RadioButton>(dialog, "smtpradioButton").Checked = true;
+                    Ui.Field<TextBox>(dialog, "smtpserver").Text = smtp.Server;
+                    Ui.Field<TextBox>(dialog, "emailfrom").Text = "monitor@example.com";
+                    Ui.Field<TextBox>(dialog, "emailto").Text = "admin@example.com";
                     Ui.Call(dialog, "TestSMTP", dialog, EventArgs.Empty);
-                    Get<RadioButton>(dialog, "smtpLogin").Checked = true;
-                    Get<TextBox>(dialog, "smtpserver").Text = smtp.Server;
-                    Get<TextBox>(dialog, "emailpassword").Text = "pw";
+                    Ui.Field<RadioButton>(dialog, "smtpLogin").Checked = true;
+                    Ui.Field<TextBox>(dialog, "smtpserver").Text = smtp.Server;
+                    Ui.Field<TextBox>(dialog, "emailpassword").Text = "pw";
                     Ui.Call(dialog, "TestSMTP", dialog, EventArgs.Empty);
-                    Get<TextBox>(dialog, "emailuser").Text = "me";
+                    Ui.Field<TextBox>(dialog, "emailuser").Text = "me";
                     Ui.Call(dialog, "TestSMTP", dialog, EventArgs.Empty);
-                    Get<RadioButton>(dialog, "gmailradioButton").Checked = true;
-                    Get<TextBox>(dialog, "emailuser").Text = "me@example.com";
-                    Get<TextBox>(dialog, "emailpassword").Text = "pw";
+                    Ui.Field<RadioButton>(dialog, "gmailradioButton").Checked = true;
+                    Ui.Field<TextBox>(dialog, "emailuser").Text = "me@example.com";
+                    Ui.Field<TextBox>(dialog, "emailpassword").Text = "pw";
                     Ui.Call(dialog, "TestSMTP", dialog, EventArgs.Empty);
                     dialog.DialogResult = DialogResult.Cancel;
                 };
@@ -129,8 +123,8 @@ namespace SiteMonitor.Tests
             var enabled = false;
             Action<Form> edit = dialog =>
             {
-                var panel = Get<SMSBudgetSMS>(dialog, "SMS_BudgetSMS");
-                enabled = Get<Panel>(dialog, "sms_customPanel").Enabled;
+                var panel = Ui.Field<SMSBudgetSMS>(dialog, "SMS_BudgetSMS");
+                enabled = Ui.Field<Panel>(dialog, "sms_customPanel").Enabled;
                 shownId = Ui.Field<TextBox>(panel, "txtUserID").Text;
                 Ui.Field<TextBox>(panel, "txtHandle").Text = "handle2";
                 Ui.Field<TextBox>(panel, "txtUser").Text = string.Empty;
