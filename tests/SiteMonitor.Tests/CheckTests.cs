@@ -85,6 +85,38 @@ namespace SiteMonitor.Tests
         }
 
         [Fact]
+        public void UncheckedSiteIsLeftOutOfTheNextRound()
+        {
+            using (var run = new WindowRun(null, new[] { "Local", "ping://localhost", "" }, new[] { "Other", "ping://127.0.0.1", "" }))
+            {
+                run.Start();
+                run.List.Items[1].Checked = false;
+                Assert.False(Convert.ToBoolean(Ui.Field<System.Data.DataSet>(run.Window, "dataSet").Tables[0].Rows[1]["String40"]));
+                var log = Path.Combine(run.Folder, "Logs", "String101.log");
+                File.Delete(log);
+                run.Click("button3_Click");
+                run.WaitForRound();
+                Assert.EndsWith("\tLocal", File.ReadAllLines(log).Single());
+            }
+        }
+
+        [Fact]
+        public void FreeEditionChecksOnlyEightSites()
+        {
+            var sites = Enumerable.Range(1, 9).Select(i => new[] { "Site" + i, "ping://127.0.0." + i, "" }).ToArray();
+            using (var run = new WindowRun(null, sites))
+            using (var ui = new Ui(Ui.Answer(DialogResult.OK)))
+            {
+                run.Start();
+                Assert.Contains("demo mode", ui.Messages.Single());
+                var lines = File.ReadAllLines(Path.Combine(run.Folder, "Logs", "String101.log"));
+                Assert.Equal(8, lines.Length);
+                Assert.DoesNotContain(lines, line => line.EndsWith("\tSite9"));
+                Assert.False(run.List.Items[8].Checked);
+            }
+        }
+
+        [Fact]
         public void RepeatedFailureRunsTheProgramAndSendsMail()
         {
             using (var smtp = new LocalSmtp())

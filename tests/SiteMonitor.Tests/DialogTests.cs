@@ -57,6 +57,53 @@ namespace SiteMonitor.Tests
         }
 
         [Fact]
+        public void DeletedSiteLeavesTheListAndTheFileButNotTheLast()
+        {
+            using (var run = new WindowRun(null, new[] { "Local", "ping://localhost", "" }, new[] { "Other", "ping://127.0.0.1", "" }))
+            {
+                var window = run.Start();
+                run.Select(1);
+                using (new Ui(Ui.Answer(DialogResult.Yes)))
+                {
+                    run.Click("deleteURLMenuItem_Click");
+                }
+                Assert.Equal(new[] { "Local" }, run.Column(1));
+                run.Select(0);
+                using (var ui = new Ui(Ui.Answer(DialogResult.OK)))
+                {
+                    run.Click("deleteURLMenuItem_Click");
+                    Assert.Contains("cannot delete the last site", ui.Messages.Single());
+                }
+                Assert.Equal(new[] { "Local" }, run.Column(1));
+                using (new Ui(Ui.Answer(DialogResult.Yes)))
+                {
+                    window.Close();
+                }
+                Assert.Contains("ping://localhost", File.ReadAllText(run.SitesPath));
+                Assert.DoesNotContain("ping://127.0.0.1", File.ReadAllText(run.SitesPath));
+            }
+        }
+
+        [Fact]
+        public void ExportWritesALineForEachSite()
+        {
+            using (var run = new WindowRun(null, new[] { "Local", "ping://localhost", "" }, new[] { "Web", "http://127.0.0.1:1/", "hello" }))
+            {
+                run.Start();
+                var path = Path.Combine(run.Folder, "sites.txt");
+                using (new Ui(dialog =>
+                {
+                    dialog.Controls.OfType<ComboBox>().Single(box => box.GetType() == typeof(ComboBox) && box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    dialog.Controls.OfType<Button>().Single(button => button.Text == "Save").PerformClick();
+                }))
+                {
+                    run.Click("exportMenuItem_Click");
+                }
+                Assert.Equal(new[] { "ping://localhost\tLocal\tNone", "http://127.0.0.1:1/\tWeb\thello" }, File.ReadAllLines(path));
+            }
+        }
+
+        [Fact]
         public void LastContentShowsThePageText()
         {
             using (var web = new LocalWeb())
