@@ -14,7 +14,7 @@ namespace Core
         /// <summary>
         /// The running version, 2.2, is appended to the check URL and also compared against below.
         /// </summary>
-        public static string updateCheckUrl = StringTable.GetString474() + 2.2.ToString();
+        public static string updateCheckUrl = StringTable.GetString474() + 2.2.ToString(CultureInfo.InvariantCulture);
         public static string defaultSender = StringTable.GetString475();
         public static string defaultRecipient = StringTable.GetString476();
 
@@ -26,16 +26,18 @@ namespace Core
         {
             try
             {
-                WebClient httpRequest = SiteMonitor.SiteCheck.getWebClient();
                 string versionInfo = null;
-                // Extra info is added to the URL only when non-empty.
-                if (string.IsNullOrEmpty(extraInfo))
+                using (WebClient httpRequest = SiteMonitor.SiteCheck.getWebClient())
                 {
-                    versionInfo = httpRequest.DownloadString(updateCheckUrl);
-                }
-                else
-                {
-                    versionInfo = httpRequest.DownloadString(updateCheckUrl + StringTable.GetString472() + extraInfo);
+                    // Extra info is added to the URL only when non-empty.
+                    if (string.IsNullOrEmpty(extraInfo))
+                    {
+                        versionInfo = httpRequest.DownloadString(updateCheckUrl);
+                    }
+                    else
+                    {
+                        versionInfo = httpRequest.DownloadString(updateCheckUrl + StringTable.GetString472() + extraInfo);
+                    }
                 }
                 if (string.IsNullOrEmpty(versionInfo))
                 {
@@ -48,8 +50,6 @@ namespace Core
                 double.TryParse(versionInfo, NumberStyles.Any, CultureInfo.InvariantCulture, out ver);
                 if (ver <= 0.0d) return false;
 
-                // Both early returns above skip this Dispose.
-                httpRequest.Dispose();
                 if (ver > 2.2) return true;
                 return false;
             }
@@ -91,28 +91,29 @@ namespace Core
             bool result = false;
             try
             {
-                MailMessage mail = new MailMessage(from, to);
-                mail.Subject = StringTable.GetString473();
-
-                mail.Body = body;
-
-                SmtpClient Client = CreateSmtpClient(server);
-
-                if (useSsl)
+                using (MailMessage mail = new MailMessage(from, to))
+                using (SmtpClient Client = CreateSmtpClient(server))
                 {
-                    Client.EnableSsl = true;
+                    mail.Subject = StringTable.GetString473();
+
+                    mail.Body = body;
+
+                    if (useSsl)
+                    {
+                        Client.EnableSsl = true;
+                    }
+                    // Default credentials are used here, unlike the variant below that takes an
+                    // explicit user and password.
+                    try
+                    {
+                        Client.UseDefaultCredentials = true;
+                    }
+                    catch (NotImplementedException)
+                    {
+                        // Mono has no default credentials; there the mail goes without them.
+                    }
+                    Client.Send(mail);
                 }
-                // Default credentials are used here, unlike the variant below that takes an
-                // explicit user and password.
-                try
-                {
-                    Client.UseDefaultCredentials = true;
-                }
-                catch (NotImplementedException)
-                {
-                    // Mono has no default credentials; there the mail goes without them.
-                }
-                Client.Send(mail);
                 result = true;
             }
             catch (Exception ex)
@@ -132,18 +133,19 @@ namespace Core
             bool result = false;
             try
             {
-                MailMessage mail = new MailMessage(from, to);
-                mail.Subject = StringTable.GetString473();
-                mail.Body = body;
-
-                SmtpClient Client = CreateSmtpClient(server);
-
-                if (useSsl)
+                using (MailMessage mail = new MailMessage(from, to))
+                using (SmtpClient Client = CreateSmtpClient(server))
                 {
-                    Client.EnableSsl = true;
+                    mail.Subject = StringTable.GetString473();
+                    mail.Body = body;
+
+                    if (useSsl)
+                    {
+                        Client.EnableSsl = true;
+                    }
+                    Client.Credentials = new NetworkCredential(user, password);
+                    Client.Send(mail);
                 }
-                Client.Credentials = new NetworkCredential(user, password);
-                Client.Send(mail);
                 result = true;
             }
             catch (Exception ex)

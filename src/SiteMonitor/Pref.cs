@@ -161,7 +161,10 @@ namespace SiteMonitor
             // Nothing in prefs is touched until the user confirms with OK. Cancel or closing the
             // window returns false and leaves the caller's object unchanged.
             if (dialog.ShowDialog() != DialogResult.OK)               // EXIT CLICKED!
+            {
+                dialog.Dispose();
                 return false;
+            }
 
             
             // Convert.ToInt32 cannot throw here because OK_Btn_Click only sets DialogResult.OK
@@ -245,6 +248,7 @@ namespace SiteMonitor
                 MessageBox.Show(dialog, StringTable.GetString297(), StringTable.GetString101(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
+            dialog.Dispose();
             return true;
         }
 
@@ -454,6 +458,7 @@ namespace SiteMonitor
         private void sms_provider_choice_SelectedIndexChanged(object sender, EventArgs e)
         {
             sms_customPanel.Controls.Clear();
+            clicklink.Visible = true;
             if (sms_provider_choice.SelectedIndex == 0)
             {
                 SMSGateway = new SMSG_Clickatell();

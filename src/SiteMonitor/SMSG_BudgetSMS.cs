@@ -30,11 +30,10 @@ namespace SiteMonitor
                 // Format arguments: user, userid, handle, encoded text, a fixed string, then the
                 // cleaned number.
                 string url = string.Format(StringTable.GetString485(), user, userid, handle, msg, StringTable.GetString101(), to.Trim());
-                TWebClient wc = SiteCheck.getWebClient();
-                string pageBytes = wc.DownloadString(url);
-                // Not reached when DownloadString throws, so the client is not disposed on that
-                // path.
-                wc.Dispose();
+                using (TWebClient wc = SiteCheck.getWebClient())
+                {
+                    string pageBytes = wc.DownloadString(url);
+                }
 
                 return true;
             }

@@ -28,14 +28,14 @@ namespace SiteMonitor
                 {
                     to = to.Replace(StringTable.GetString482(), string.Empty);
                 }
-                // The text is URL-encoded, but user, password, API id and number go into the URL
+                // The text and password are URL-encoded, but user, API id and number go into the URL
                 // as given.
                 msg = System.Web.HttpUtility.UrlEncode(msg);
-                string url = string.Format(StringTable.GetString483(), user, pass, api, to.Trim(), msg);
-                TWebClient wc = SiteCheck.getWebClient();
-                string pageBytes = wc.DownloadString(url);
-                // Dispose is skipped when the download throws, since it is not in a finally block.
-                wc.Dispose();
+                string url = string.Format(StringTable.GetString483(), user, System.Web.HttpUtility.UrlEncode(pass), api, to.Trim(), msg);
+                using (TWebClient wc = SiteCheck.getWebClient())
+                {
+                    string pageBytes = wc.DownloadString(url);
+                }
                 return true;
             }
             catch (Exception)

@@ -299,6 +299,7 @@ namespace SiteMonitor
                     MessageBoxIcon.Question) == DialogResult.No)
                 {
                     e.Cancel = true;
+                    return;
                 }
                 try
                 {
@@ -310,7 +311,7 @@ namespace SiteMonitor
                 WriteConfig();
 
                 // Save the window position, size, column sizes
-                if (Location.X >= 0 && Location.X >= 0)
+                if (Location.X >= 0 && Location.Y >= 0)
                 {
                     if (Size.Width >= 0)
                     {
@@ -694,7 +695,7 @@ namespace SiteMonitor
             if (string.IsNullOrEmpty(u))
                 return;
 
-            if (u.StartsWith("http://", StringComparison.InvariantCultureIgnoreCase))
+            if (u.StartsWith("http://", StringComparison.InvariantCultureIgnoreCase) || u.StartsWith("https://", StringComparison.InvariantCultureIgnoreCase))
             {
                 try
                 {
@@ -815,6 +816,8 @@ namespace SiteMonitor
 				// Ok, we are connected so just check the URLs
 				progressBar.Style = ProgressBarStyle.Marquee;
 				SiteLog.FolderPath = prefs.logFolder;
+				// Indicate that the worker has done nothing
+				statusLabel2.Text = string.Empty;
 				bwCheck.RunWorkerAsync();
 			}
 		}
@@ -822,9 +825,6 @@ namespace SiteMonitor
         // Background worker thread
         private void bwCheck_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Indicate that the worker has done nothing
-            statusLabel2.Text = string.Empty;
-
 			// Create a string build of the content if the site did not match
             StringBuilder sb = new StringBuilder();
 
@@ -1074,7 +1074,7 @@ namespace SiteMonitor
                     {
 	                    var emailmsg = string.Format(
 		                    "On {0} the url {1} with server name {2} failed the test with {3}.\r\n\r\nYou should look into this.",
-		                    DateTime.Now, siteName, url, res.ToString());
+		                    DateTime.Now, url, siteName, res.ToString());
 
 						var ep = (EmailPorto)prefs.emailporto;
 

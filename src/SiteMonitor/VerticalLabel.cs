@@ -102,6 +102,9 @@ namespace SiteMonitor
  
             // Draw the text vertically.  The text will read from bottom to top.
             e.Graphics.DrawString(this.verticalString, this.Font, f, movX, 0);
+            p.Dispose();
+            b.Dispose();
+            f.Dispose();
         }
 
         /// <summary>

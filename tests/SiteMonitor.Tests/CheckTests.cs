@@ -137,14 +137,15 @@ namespace SiteMonitor.Tests
                     emailuser = "me",
                     emailpass = Cipher.Encrypt("pw", "String137")
                 };
-                using (var run = new WindowRun(prefs, new[] { "Down", "http://127.0.0.1:" + LocalWeb.FreePort() + "/", "" }))
+                var url = "http://127.0.0.1:" + LocalWeb.FreePort() + "/";
+                using (var run = new WindowRun(prefs, new[] { "Down", url, "" }))
                 {
                     run.Start();
                     Assert.Empty(smtp.Sessions);
                     run.Click("button3_Click");
                     run.WaitForRound();
                     Ui.WaitFor(() => smtp.Sessions.Count == 1 && File.Exists(Path.Combine(folder, "ran")));
-                    Assert.Contains("the url Down", smtp.Sessions[0]);
+                    Assert.Contains("the url " + url + " with server name Down", smtp.Sessions[0]);
                     Assert.Contains(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("pw")), smtp.Sessions[0]);
                     Assert.Equal("Down", File.ReadAllText(Path.Combine(folder, "ran")).Trim());
                 }
