@@ -16,13 +16,15 @@ namespace Core
             error = string.Empty;
             try
             {
-                var mail = new MailMessage(user, to);
-                mail.Subject = subject;
-                mail.Body = body;
-                var client = MailHelper.CreateSmtpClient(StringTable.GetString1());
-                client.EnableSsl = true;
-                client.Credentials = new NetworkCredential(user, password);
-                client.Send(mail);
+                using (var mail = new MailMessage(user, to))
+                using (var client = MailHelper.CreateSmtpClient(StringTable.GetString1()))
+                {
+                    mail.Subject = subject;
+                    mail.Body = body;
+                    client.EnableSsl = true;
+                    client.Credentials = new NetworkCredential(user, password);
+                    client.Send(mail);
+                }
                 return true;
             }
             catch (Exception ex)
