@@ -25,7 +25,7 @@ namespace SiteMonitor
             public double Ms;
         }
 
-        private const string timeFormat = "yyyy-MM-dd HH:mm:ss";
+        private const string timeFormat = SiteLog.TimeFormat;
 
         private readonly List<LogPoint> points;
 

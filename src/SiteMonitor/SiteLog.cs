@@ -13,6 +13,11 @@ namespace SiteMonitor
     {
         public static string FolderPath;
 
+        /// <summary>
+        /// The time format of each line, which the graph reads back.
+        /// </summary>
+        internal const string TimeFormat = "yyyy-MM-dd HH:mm:ss";
+
         private readonly StreamWriter writer;
         private readonly bool csv;
 
@@ -36,7 +41,7 @@ namespace SiteMonitor
 
         public void Write(string siteName, WebCheckResult result, double ms, int code)
         {
-            var time = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+            var time = DateTime.Now.ToString(TimeFormat, CultureInfo.InvariantCulture);
             var elapsed = Math.Round(ms).ToString(CultureInfo.InvariantCulture);
             writer.WriteLine(csv ? "{0},{1},{2},{3},{4}" : "{0}\t{1}\t{2} ms\t{3}\t{4}", time, result, elapsed, code, siteName);
         }
