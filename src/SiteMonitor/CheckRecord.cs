@@ -5,8 +5,7 @@ using System.Text;
 namespace SiteMonitor
 {
     /// <summary>
-    /// One site's result, handed from the background check to the list; Retries holds the HTTP
-    /// status code.
+    /// One site's result, handed from the background check to the list.
     /// </summary>
     internal class CheckRecord
     {
@@ -16,6 +15,6 @@ namespace SiteMonitor
         public string Address;
         public string Label;
         public DataRow Row;
-        public int Retries;
+        public int StatusCode;
     }
 }

@@ -49,7 +49,7 @@ namespace SiteMonitor
             this.exportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openLogFolderMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fileSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.stopWindowsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.alwaysOnTopMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fileSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -285,7 +285,7 @@ namespace SiteMonitor
             this.exportMenuItem,
             this.openLogFolderMenuItem,
             this.fileSeparator2,
-            this.stopWindowsMenuItem,
+            this.alwaysOnTopMenuItem,
             this.fileSeparator3,
             this.exitMenuItem});
             this.fileMenuItem.Name = StringTable.GetString193();
@@ -330,13 +330,13 @@ namespace SiteMonitor
             this.fileSeparator2.Name = StringTable.GetString204();
             this.fileSeparator2.Size = new System.Drawing.Size(169, 6);
             // 
-            // stopWindowsMenuItem
+            // alwaysOnTopMenuItem
             // 
-            this.stopWindowsMenuItem.CheckOnClick = true;
-            this.stopWindowsMenuItem.Name = StringTable.GetString205();
-            this.stopWindowsMenuItem.Size = new System.Drawing.Size(172, 22);
-            this.stopWindowsMenuItem.Text = StringTable.GetString206();
-            this.stopWindowsMenuItem.CheckedChanged += new System.EventHandler(this.stopWindowsMenuItem_CheckedChanged);
+            this.alwaysOnTopMenuItem.CheckOnClick = true;
+            this.alwaysOnTopMenuItem.Name = StringTable.GetString205();
+            this.alwaysOnTopMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.alwaysOnTopMenuItem.Text = StringTable.GetString206();
+            this.alwaysOnTopMenuItem.CheckedChanged += new System.EventHandler(this.alwaysOnTopMenuItem_CheckedChanged);
             // 
             // fileSeparator3
             // 
@@ -528,7 +528,7 @@ namespace SiteMonitor
             this.checkNowButton.Name = StringTable.GetString245();
             this.checkNowButton.Size = new System.Drawing.Size(23, 22);
             this.checkNowButton.ToolTipText = StringTable.GetString246();
-            this.checkNowButton.Click += new System.EventHandler(this.button3_Click);
+            this.checkNowButton.Click += new System.EventHandler(this.checkNowButton_Click);
             // 
             // toolStripSeparator2
             // 
@@ -543,7 +543,7 @@ namespace SiteMonitor
             this.showGraphButton.Name = StringTable.GetString249();
             this.showGraphButton.Size = new System.Drawing.Size(23, 22);
             this.showGraphButton.Text = StringTable.GetString250();
-            this.showGraphButton.Click += new System.EventHandler(this.showMenuItem_Click);
+            this.showGraphButton.Click += new System.EventHandler(this.showGraphButton_Click);
             // 
             // toolStripSeparator3
             // 
@@ -777,7 +777,7 @@ namespace SiteMonitor
         private System.Windows.Forms.ToolStripMenuItem sortByCurrStatusDescMenuItem;
         private System.Windows.Forms.ToolStripMenuItem sortByURLDescMenuItem;
         private System.Windows.Forms.ColumnHeader codeColumnHeader;
-        private System.Windows.Forms.ToolStripMenuItem stopWindowsMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem alwaysOnTopMenuItem;
         private System.Windows.Forms.ToolStripSeparator fileSeparator3;
         private System.Windows.Forms.ToolStripSeparator fileSeparator1;
         private System.Windows.Forms.ToolStripMenuItem openLogFolderMenuItem;

@@ -28,9 +28,9 @@ namespace SiteMonitor
         public static extern bool SetProcessWorkingSetSize(IntPtr procHandle,
             Int32 min, Int32 max);
 
-        private const string xmlConfigFileName = "SiteMonitor";
-        private readonly string lastContentFileName = StringTable.GetString98();
-        private readonly string lastContentPath;
+        private const string dataSetName = "SiteMonitor";
+        private readonly string sitesPath = StringTable.GetString98();
+        private readonly string prefsPath;
 
         // XML DataSet for web sites
         private DataSet dataSet;
@@ -44,7 +44,7 @@ namespace SiteMonitor
         // Paid version or not
         private bool unlocked;
 
-        private bool firstTim;
+        private bool firstTime;
 
         // Dictionary with the number of times a URL has failed
         private readonly Dictionary<string, int> failCount = new Dictionary<string, int>();
@@ -60,7 +60,7 @@ namespace SiteMonitor
 
         // Application name and message box caption
         private static string SiteMonitorName { get { return StringTable.GetString101(); } }
-        private static string Windows_check { get { return StringTable.GetString20(); } }
+        private static string MessageCaption { get { return StringTable.GetString20(); } }
 
         // Data set field names
         private static string UrlField { get { return StringTable.GetString38(); } }
@@ -115,8 +115,8 @@ namespace SiteMonitor
             catch
             {
             }
-            lastContentFileName = Path.Combine(appDataPath, lastContentFileName);
-            lastContentPath = Path.Combine(appDataPath, StringTable.GetString103());
+            sitesPath = Path.Combine(appDataPath, sitesPath);
+            prefsPath = Path.Combine(appDataPath, StringTable.GetString103());
         }
 
 
@@ -128,16 +128,16 @@ namespace SiteMonitor
         private void Form1_Load(object sender, EventArgs e)
         {
             // If there is not sites.xml: create it with the default sites
-            if (!File.Exists(lastContentFileName))
+            if (!File.Exists(sitesPath))
             {
-                StreamWriter sw = new StreamWriter(lastContentFileName);
+                StreamWriter sw = new StreamWriter(sitesPath);
                 sw.Write(MailHelper.defaultRecipient);
                 sw.Close();
-                firstTim = true;
+                firstTime = true;
             }
 
             // Load the preferences
-            prefs = Preferences.Load(lastContentPath);
+            prefs = Preferences.Load(prefsPath);
             
             // Restore the window size
             if (prefs.sizex > 0 && prefs.sizey > 0)
@@ -174,30 +174,30 @@ namespace SiteMonitor
             try
             {
                 // Load the sites from the xml file
-                dataSet = new DataSet("SiteMonitor");
-                dataSet.ReadXml(lastContentFileName);
+                dataSet = new DataSet(dataSetName);
+                dataSet.ReadXml(sitesPath);
             }
             catch
             {
-                File.Delete(lastContentFileName);
-                StreamWriter sw = new StreamWriter(lastContentFileName);
+                File.Delete(sitesPath);
+                StreamWriter sw = new StreamWriter(sitesPath);
                 sw.Write(MailHelper.defaultRecipient);
                 sw.Close();
-                dataSet = new DataSet("SiteMonitor");
-                dataSet.ReadXml(lastContentFileName);
+                dataSet = new DataSet(dataSetName);
+                dataSet.ReadXml(sitesPath);
             }
             if(dataSet.Tables == null || dataSet.Tables.Count == 0)
             {
                 dataSet.Dispose();
                 dataSet = null;
-                File.Move(lastContentFileName, lastContentFileName + DateTime.Now.Ticks + ".xml.old");
-                File.Delete(lastContentFileName);
+                File.Move(sitesPath, sitesPath + DateTime.Now.Ticks + ".xml.old");
+                File.Delete(sitesPath);
                 MessageBox.Show(@"The configuration was invalid and has been automatically fixed.");
-                StreamWriter sw = new StreamWriter(lastContentFileName);
+                StreamWriter sw = new StreamWriter(sitesPath);
                 sw.Write(MailHelper.defaultRecipient);
                 sw.Close();
-                dataSet = new DataSet("SiteMonitor");
-                dataSet.ReadXml(lastContentFileName);
+                dataSet = new DataSet(dataSetName);
+                dataSet.ReadXml(sitesPath);
             }
 
             // If the dataset does not contain flags for checking, email or sms then add them
@@ -212,9 +212,9 @@ namespace SiteMonitor
                     row[DoEmailField] = true;
                     row[DoSmsField] = true;
                 }
-                dataSet.WriteXml(lastContentFileName);
-                dataSet = new DataSet("SiteMonitor");
-                dataSet.ReadXml(lastContentFileName);
+                dataSet.WriteXml(sitesPath);
+                dataSet = new DataSet(dataSetName);
+                dataSet.ReadXml(sitesPath);
             }
 
             try
@@ -258,7 +258,7 @@ namespace SiteMonitor
             
             // Check if it always is on top
             TopMost = prefs.alwaysOnTop;
-            stopWindowsMenuItem.Checked = prefs.alwaysOnTop;
+            alwaysOnTopMenuItem.Checked = prefs.alwaysOnTop;
 
             // Do various setup
             LimitFree(true);
@@ -294,7 +294,7 @@ namespace SiteMonitor
             {
                 if (MessageBox.Show(this,
                     @"Are you sure you want to exit Site Monitor?",
-                    Windows_check,
+                    MessageCaption,
                     MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) == DialogResult.No)
                 {
@@ -303,7 +303,7 @@ namespace SiteMonitor
                 }
                 try
                 {
-                    File.Copy(lastContentFileName, lastContentFileName + DateTime.Now.Ticks + ".xml.old");
+                    File.Copy(sitesPath, sitesPath + DateTime.Now.Ticks + ".xml.old");
                 }
                 catch { }
                 
@@ -330,7 +330,7 @@ namespace SiteMonitor
                 prefs.col4size = matchColumnHeader.Width;
 
                 // Save the preferences
-                Preferences.Save(lastContentPath, prefs);
+                Preferences.Save(prefsPath, prefs);
             }
 
             // Abort the upgrade thread if it is still running
@@ -383,24 +383,24 @@ namespace SiteMonitor
 	        {
 				MessageBox.Show(this,
 					@"You cannot delete the last site. You have to have at least one site so that Site Monitor does not crash.", 
-					Windows_check,
+					MessageCaption,
 					MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 	        }
 
-			var o1 = (string)sitesView.SelectedItems[0].Tag;
+			var url = (string)sitesView.SelectedItems[0].Tag;
 
 	        // Ask the user if he really wants to delete the url
 	        if (MessageBox.Show(this,
-				@"Are you sure you want to delete the URL?" + o1,
-				Windows_check,
+				@"Are you sure you want to delete the URL?" + url,
+				MessageCaption,
 				MessageBoxButtons.YesNoCancel,
 				MessageBoxIcon.Question) == DialogResult.Yes)
 	        {
 				DataRow delRow = null;
 				foreach (DataRow row in dataSet.Tables[0].Rows)
 				{
-					if ((string) row[UrlField] == o1)
+					if ((string) row[UrlField] == url)
 					{
 						delRow = row;
 					}
@@ -427,17 +427,17 @@ namespace SiteMonitor
 		        return;
 	        }
 
-	        var o1 = (string) sitesView.SelectedItems[0].Tag;
-			DataRow delRow = null;
+	        var url = (string) sitesView.SelectedItems[0].Tag;
+			DataRow editRow = null;
 			foreach (DataRow row in dataSet.Tables[0].Rows)
 			{
-				if (GetFieldText(row, UrlField) == o1)
+				if (GetFieldText(row, UrlField) == url)
 				{
-					delRow = row;
+					editRow = row;
 				}
 			}
 
-	        if (delRow != null && AddURL.ShowAddURL(delRow, dataSet, prefs.alwaysOnTop))
+	        if (editRow != null && AddURL.ShowAddURL(editRow, dataSet, prefs.alwaysOnTop))
 	        {
 		        WriteConfig();
 		        FillList();
@@ -448,15 +448,15 @@ namespace SiteMonitor
 	    {
 		    try
 		    {
-			    var ctlObj = row[field];
+			    var value = row[field];
 
-			    if (ctlObj == null)
+			    if (value == null)
 				    return string.Empty;
 
-				if (ctlObj == DBNull.Value)
+				if (value == DBNull.Value)
 				    return string.Empty;
 
-				return ctlObj.ToString();
+				return value.ToString();
 		    }
 		    catch (Exception)
 		    {
@@ -474,7 +474,7 @@ namespace SiteMonitor
             if (Pref.ShowPrefs(ref prefs, unlocked, prefs.alwaysOnTop))
             {
 	            ServicePointManager.SecurityProtocol = prefs.ssl3 ? SecurityProtocolType.Ssl3 : SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
-	            Preferences.Save(lastContentPath, prefs);
+	            Preferences.Save(prefsPath, prefs);
 
 	            SiteCheck.Timeout = prefs.timeout;
 	            try
@@ -507,15 +507,15 @@ namespace SiteMonitor
 	    private void siteMonitor_Shown(object sender, EventArgs e)
         {
             // Ask the user if we should run start up with windows
-            if (firstTim && MessageBox.Show(this,
-                @"Do you want Site Monitor to start automatically every time Windows starts?", Windows_check,
+            if (firstTime && MessageBox.Show(this,
+                @"Do you want Site Monitor to start automatically every time Windows starts?", MessageCaption,
                  MessageBoxButtons.YesNoCancel,
                  MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 RegistryKey reg = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run", true);
                 if (reg.GetValue(SiteMonitorName) == null)
                 {
-                    reg.SetValue(SiteMonitorName, Application.ExecutablePath.ToString() + " /hidden");
+                    reg.SetValue(SiteMonitorName, Application.ExecutablePath + " /hidden");
                 }
                 reg.Close();
             }
@@ -536,13 +536,13 @@ namespace SiteMonitor
                 return;
             }
 
-			var o1 = (string) sitesView.SelectedItems[0].Tag;
+			var url = (string) sitesView.SelectedItems[0].Tag;
 
             // Find the URL
             var match = String.Empty;
             foreach (DataRow row in dataSet.Tables[0].Rows)
 			{
-	            if ((string) row[UrlField] == o1)
+	            if ((string) row[UrlField] == url)
 				{
 		            match = (string) row[MatchField];
 		            break;
@@ -552,7 +552,7 @@ namespace SiteMonitor
 	        TimeSpan ts;
             string content;
             int code;
-		    var result = CheckWebsiteHost(new SiteCheck(), o1, match, out ts, out content, out code);
+		    var result = CheckWebsiteHost(new SiteCheck(), url, match, out ts, out content, out code);
 		    
             var ic = MessageBoxIcon.Asterisk;
             switch (result)
@@ -565,26 +565,26 @@ namespace SiteMonitor
                     break;
             }
 
-            var msg = string.Format(@"The site {0} responded with a check status of {1}.", o1, result);
-            MessageBox.Show(this, msg, Windows_check, MessageBoxButtons.OK, ic);
+            var msg = string.Format(@"The site {0} responded with a check status of {1}.", url, result);
+            MessageBox.Show(this, msg, MessageCaption, MessageBoxButtons.OK, ic);
 
-            var o = sitesView.SelectedItems[0];
-            o.SubItems[0].Text = result.ToString();
+            var item = sitesView.SelectedItems[0];
+            item.SubItems[0].Text = result.ToString();
             switch (result)
             {
                 case WebCheckResult.OK:
-					o.ImageIndex = 1;
+					item.ImageIndex = 1;
                     break;
                 case WebCheckResult.Failed:
-                    o.ImageIndex = 3;
+                    item.ImageIndex = 3;
                     break;
                 case WebCheckResult.NoMatch:
-                    o.ImageIndex = 2;
+                    item.ImageIndex = 2;
                     break;
             }
 
-			o.SubItems[4].Text = ts.TotalMilliseconds + " ms";
-			o.SubItems[5].Text = code.ToString();
+			item.SubItems[4].Text = ts.TotalMilliseconds + " ms";
+			item.SubItems[5].Text = code.ToString();
         }
 
         // Delete all log files in the log folder
@@ -592,7 +592,7 @@ namespace SiteMonitor
         {
             if (MessageBox.Show(this,
                 StringTable.GetString126(),
-                Windows_check,
+                MessageCaption,
                 MessageBoxButtons.YesNoCancel,
                 MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -667,7 +667,7 @@ namespace SiteMonitor
         private void websiteStatusLabel_Click(object sender, EventArgs e)
         {
             Process.Start(StringTable.GetString17());
-            MessageBox.Show(this, StringTable.GetString127(), Windows_check, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(this, StringTable.GetString127(), MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         // Open the help
@@ -691,19 +691,19 @@ namespace SiteMonitor
                 return;
             }
 
-            var u = (string)sitesView.SelectedItems[0].Tag;
-            if (string.IsNullOrEmpty(u))
+            var url = (string)sitesView.SelectedItems[0].Tag;
+            if (string.IsNullOrEmpty(url))
                 return;
 
-            if (u.StartsWith("http://", StringComparison.InvariantCultureIgnoreCase) || u.StartsWith("https://", StringComparison.InvariantCultureIgnoreCase))
+            if (url.StartsWith("http://", StringComparison.InvariantCultureIgnoreCase) || url.StartsWith("https://", StringComparison.InvariantCultureIgnoreCase))
             {
                 try
                 {
-                    Process.Start(u);
+                    Process.Start(url);
                 }
                 catch (Exception)
                 {
-                    MessageBox.Show(this, @"Could not open the website", Windows_check, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, @"Could not open the website", MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -751,9 +751,9 @@ namespace SiteMonitor
 
         #endregion
 
-        private void stopWindowsMenuItem_CheckedChanged(object sender, EventArgs e)
+        private void alwaysOnTopMenuItem_CheckedChanged(object sender, EventArgs e)
         {
-            prefs.alwaysOnTop = stopWindowsMenuItem.Checked;
+            prefs.alwaysOnTop = alwaysOnTopMenuItem.Checked;
             TopMost = prefs.alwaysOnTop;
         }
 
@@ -861,13 +861,13 @@ namespace SiteMonitor
                     continue;
                 }
 
-                var match   = String.Empty;
+                var content   = String.Empty;
                 var code = -1;
                 var ts = new TimeSpan();
 				WebCheckResult result;
                 try
                 {
-                    result = SiteMonitorWindow.CheckWebsiteHost(sitecheck, url, GetFieldText(row, MatchField), out ts, out match, out code);
+                    result = SiteMonitorWindow.CheckWebsiteHost(sitecheck, url, GetFieldText(row, MatchField), out ts, out content, out code);
 
                     // Log the results
                     if (prefs.individualLog)
@@ -890,9 +890,9 @@ namespace SiteMonitor
                     lock (lastContent)
                     {
 						if (lastContent.ContainsKey(url))
-							lastContent[url] = match;
+							lastContent[url] = content;
 	                    else
-		                    lastContent.Add(url, match);
+		                    lastContent.Add(url, content);
 					}
 				}
 				catch (Exception)
@@ -900,7 +900,7 @@ namespace SiteMonitor
 					result = WebCheckResult.Failed;
 				}
 
-				var res = new CheckRecord
+				var record = new CheckRecord
 				{
 					Log = sb,
 					Elapsed = ts,
@@ -908,11 +908,11 @@ namespace SiteMonitor
 					Address = url,
 					Label = GetFieldText(row, DisplayNameField),
 					Row = row,
-					Retries = code
+					StatusCode = code
 				};
 
                 // Update the UI
-				bwCheck.ReportProgress(1, res);
+				bwCheck.ReportProgress(1, record);
             }
             sitecheck.Dispose();
 
@@ -934,36 +934,36 @@ namespace SiteMonitor
         // Updates UI
         private void bwCheck_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-	        var result = (CheckRecord) e.UserState;
-			var res = result.Result;
-			var sb = result.Log;
-			var ts = result.Elapsed;
-			var url = result.Address;
+	        var record = (CheckRecord) e.UserState;
+			var res = record.Result;
+			var sb = record.Log;
+			var ts = record.Elapsed;
+			var url = record.Address;
 
             if (!string.IsNullOrEmpty(url))
             {
 
 				// Update the list first
-	            foreach (ListViewItem o in sitesView.Items)
+	            foreach (ListViewItem item in sitesView.Items)
 	            {
-		            if ((string) o.Tag == url)
+		            if ((string) item.Tag == url)
 		            {
-			            o.SubItems[0].Text = res.ToString();
+			            item.SubItems[0].Text = res.ToString();
 			            switch (res)
 			            {
 				            case WebCheckResult.OK:
-					            o.ImageIndex = 1;
+					            item.ImageIndex = 1;
 					            break;
 				            case WebCheckResult.Failed:
-					            o.ImageIndex = 3;
+					            item.ImageIndex = 3;
 					            break;
 				            case WebCheckResult.NoMatch:
-					            o.ImageIndex = 2;
+					            item.ImageIndex = 2;
 					            break;
 			            }
 
-			            o.SubItems[4].Text = ts.TotalMilliseconds + " ms";
-			            o.SubItems[5].Text = result.Retries.ToString();
+			            item.SubItems[4].Text = ts.TotalMilliseconds + " ms";
+			            item.SubItems[5].Text = record.StatusCode.ToString();
 		            }
 	            }
 
@@ -986,7 +986,7 @@ namespace SiteMonitor
                         }
                         return;
                     }
-	                var siteName = result.Label;
+	                var siteName = record.Label;
 	                sb.AppendFormat("\r\nWebsite '{0}' is down, status '{1}'", siteName, res.ToString());
 	                if (prefs.beepFailure)
 		                Console.Beep();
@@ -1018,7 +1018,7 @@ namespace SiteMonitor
                     }
 
                     // Send the SMS failure message
-                    if (unlocked && prefs.sms && Convert.ToBoolean(result.Row[DoSmsField]))
+                    if (unlocked && prefs.sms && Convert.ToBoolean(record.Row[DoSmsField]))
                     {
 	                    var sendSMS = true;
 	                    var name = siteName;
@@ -1070,7 +1070,7 @@ namespace SiteMonitor
                     }
 
                     // Send out an email to the specified email address
-                    if (!string.IsNullOrEmpty(prefs.emailAddrTo) && Convert.ToBoolean(result.Row[DoEmailField]))
+                    if (!string.IsNullOrEmpty(prefs.emailAddrTo) && Convert.ToBoolean(record.Row[DoEmailField]))
                     {
 	                    var emailmsg = string.Format(
 		                    "On {0} the url {1} with server name {2} failed the test with {3}.\r\n\r\nYou should look into this.",
@@ -1146,7 +1146,7 @@ namespace SiteMonitor
         #endregion
 
         // Check now button
-        private void button3_Click(object sender, EventArgs e)
+        private void checkNowButton_Click(object sender, EventArgs e)
         {
             // Make sure that at least one site is selected for checking
             var count = 0;
@@ -1161,7 +1161,7 @@ namespace SiteMonitor
             {
 				MessageBox.Show(this,
                                 @"Please select at least one site to check", 
-                                Windows_check,
+                                MessageCaption,
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -1186,7 +1186,7 @@ namespace SiteMonitor
             {
                 if (notify)
                 {
-                    MessageBox.Show(this, "Site Monitor is running in demo mode.\r\nThis means that only " + 8.ToString() + " websites can be checked at anyone time.\r\nTo switch to unlimited mode enter the unlock code in the Tools menu.", Windows_check, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, "Site Monitor is running in demo mode.\r\nThis means that only " + 8.ToString() + " websites can be checked at anyone time.\r\nTo switch to unlimited mode enter the unlock code in the Tools menu.", MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 int count = 8;
                 foreach (DataRow row in dataSet.Tables[0].Rows)
@@ -1215,7 +1215,7 @@ namespace SiteMonitor
                 {
                     if (MessageBox.Show(
                         @"There is a newer version of Site Monitor on the website. Would you like to download it?",
-                         Windows_check,
+                         MessageCaption,
                          MessageBoxButtons.YesNoCancel,
                          MessageBoxIcon.Question) == DialogResult.Yes)
                     {
@@ -1232,13 +1232,13 @@ namespace SiteMonitor
         private void WriteConfig()
         {
             // Write the file out to disk
-            var outputpath = lastContentFileName + StringTable.GetString117();
+            var outputpath = sitesPath + StringTable.GetString117();
             File.Delete(outputpath);
             dataSet.WriteXml(outputpath);
             try
             {
-                File.Delete(lastContentFileName);
-                File.Move(outputpath, lastContentFileName);
+                File.Delete(sitesPath);
+                File.Move(outputpath, sitesPath);
             }
             catch
             {
@@ -1306,13 +1306,13 @@ namespace SiteMonitor
 			switch (res)
 			{
 				case WebCheckResult.Failed:
-					MessageBox.Show(this, "Ping failed on server host: " + host, Windows_check, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(this, "Ping failed on server host: " + host, MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					break;
 				case WebCheckResult.NoMatch:
-					MessageBox.Show(this, @"Host " + host + @" does not exist", Windows_check, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(this, @"Host " + host + @" does not exist", MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					break;
 				case WebCheckResult.OK:
-					MessageBox.Show(this, @"Host " + host + @" does exist", Windows_check, MessageBoxButtons.OK, MessageBoxIcon.Information);
+					MessageBox.Show(this, @"Host " + host + @" does exist", MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
 					break;
 			}
 	    }
@@ -1342,13 +1342,13 @@ namespace SiteMonitor
         }
 
 
-        private void showMenuItem_Click(object sender, EventArgs e)
+        private void showGraphButton_Click(object sender, EventArgs e)
         {
             if (!unlocked)
             {
                 MessageBox.Show(this,
                     "Sorry this is only available in a paid version.\nPlease consider upgrading.", 
-                    Windows_check,
+                    MessageCaption,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -1356,7 +1356,7 @@ namespace SiteMonitor
             {
                 MessageBox.Show(this, 
                     "Sorry this is only available when CSV logs are enabled. \nPlease enable this in the preferences.",
-                    Windows_check,
+                    MessageCaption,
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
@@ -1366,10 +1366,10 @@ namespace SiteMonitor
                 return;
             }
             
-            var fname = (string)sitesView.SelectedItems[0].Tag;
+            var url = (string)sitesView.SelectedItems[0].Tag;
             foreach (DataRow row in dataSet.Tables[0].Rows)
             {
-                if (GetFieldText(row, UrlField) == fname)
+                if (GetFieldText(row, UrlField) == url)
                 {
                     var name = GetFieldText(row, DisplayNameField);
                     if (prefs.individualLog)
@@ -1409,7 +1409,7 @@ namespace SiteMonitor
         private void ShowError()
         {
             MessageBox.Show(this, @"Please select a site from the list", 
-                        Windows_check, 
+                        MessageCaption, 
                         MessageBoxButtons.OK, 
                         MessageBoxIcon.Warning);
         }
@@ -1434,7 +1434,7 @@ namespace SiteMonitor
                 {
                     prefs.unlock = string.Empty;
                     unlocked = false;
-                    Preferences.Save(lastContentPath, prefs);
+                    Preferences.Save(prefsPath, prefs);
                     return;
                 }
                 try
@@ -1443,7 +1443,7 @@ namespace SiteMonitor
                     {
                         unlocked = true;
                         prefs.unlock = code;
-                        Preferences.Save(lastContentPath, prefs);
+                        Preferences.Save(prefsPath, prefs);
                     }
                     else
                     {
@@ -1553,7 +1553,7 @@ namespace SiteMonitor
                 }
 
                 // Tag the URL
-                item.Tag = (string) GetFieldText(row, UrlField);
+                item.Tag = GetFieldText(row, UrlField);
             }
         }
 

@@ -94,7 +94,7 @@ namespace SiteMonitor.Tests
                 Assert.False(Convert.ToBoolean(Ui.Field<System.Data.DataSet>(run.Window, "dataSet").Tables[0].Rows[1]["String40"]));
                 var log = Path.Combine(run.Folder, "Logs", "String101.log");
                 File.Delete(log);
-                run.Click("button3_Click");
+                run.Click("checkNowButton_Click");
                 run.WaitForRound();
                 Assert.EndsWith("\tLocal", File.ReadAllLines(log).Single());
             }
@@ -142,7 +142,7 @@ namespace SiteMonitor.Tests
                 {
                     run.Start();
                     Assert.Empty(smtp.Sessions);
-                    run.Click("button3_Click");
+                    run.Click("checkNowButton_Click");
                     run.WaitForRound();
                     Ui.WaitFor(() => smtp.Sessions.Count == 1 && File.Exists(Path.Combine(folder, "ran")));
                     Assert.Contains("the url " + url + " with server name Down", smtp.Sessions[0]);

@@ -29,7 +29,7 @@ namespace SiteMonitor.Tests
                     Assert.Single(ui.Messages);
                 }
                 Assert.Equal(new[] { "Local", "Web" }, run.Column(1));
-                run.Click("button3_Click");
+                run.Click("checkNowButton_Click");
                 run.WaitForRound();
                 Assert.Equal("NoMatch", run.Column(0)[1]);
                 run.Window.Dispose();
@@ -129,7 +129,7 @@ namespace SiteMonitor.Tests
                 using (var ui = new Ui(dialog => { Ui.Field<TextBox>(dialog, "valueText").Text = "ABCD-1234"; dialog.AcceptButton.PerformClick(); }, Ui.Answer(DialogResult.OK)))
                 {
                     run.Click("unlockMenuItem_Click");
-                    run.Click("showMenuItem_Click");
+                    run.Click("showGraphButton_Click");
                     Assert.Contains("paid version", ui.Messages.Single());
                 }
                 Assert.False(Ui.Field<bool>(run.Window, "unlocked"));

@@ -21,7 +21,7 @@ namespace SiteMonitor.Tests
                 Assert.Equal(new[] { "OK", "OK" }, run.Column(0));
                 window.Location = new Point(40, 30);
                 window.Size = new Size(700, 400);
-                Ui.Field<ToolStripMenuItem>(window, "stopWindowsMenuItem").Checked = true;
+                Ui.Field<ToolStripMenuItem>(window, "alwaysOnTopMenuItem").Checked = true;
                 using (new Ui(Ui.Answer(DialogResult.Yes)))
                 {
                     window.Close();
