@@ -6,7 +6,7 @@ namespace SiteMonitor
     partial class Pref : Form
     {
         ISMSGateway SMSGateway;
-        SMSClickatell SMS_C;
+        SMSClickatell SMS_Clickatell;
         SMSBudgetSMS SMS_BudgetSMS;
         /// <summary>
         /// Required designer variable.
@@ -39,17 +39,17 @@ namespace SiteMonitor
             this.poll_interval = new System.Windows.Forms.TextBox();
             this.checkForUpdates = new System.Windows.Forms.CheckBox();
             this.logyesno = new System.Windows.Forms.CheckBox();
-            this.email_log = new System.Windows.Forms.TextBox();
+            this.log_folder = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.logFolderBrowseDialog = new System.Windows.Forms.FolderBrowserDialog();
-            this.emailLogBrowse = new System.Windows.Forms.Button();
+            this.logFolderBrowseButton = new System.Windows.Forms.Button();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.label11 = new System.Windows.Forms.Label();
             this.timeout_duration = new System.Windows.Forms.TextBox();
             this.label9 = new System.Windows.Forms.Label();
-            this.tls11check = new System.Windows.Forms.CheckBox();
+            this.ssl3check = new System.Windows.Forms.CheckBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.Csvlogbox = new System.Windows.Forms.CheckBox();
             this.label13 = new System.Windows.Forms.Label();
@@ -67,7 +67,7 @@ namespace SiteMonitor
             this.label16 = new System.Windows.Forms.Label();
             this.label23 = new System.Windows.Forms.Label();
             this.exec_path = new System.Windows.Forms.TextBox();
-            this.manualupdatebutton = new System.Windows.Forms.Button();
+            this.execPathBrowseButton = new System.Windows.Forms.Button();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.emailssl = new System.Windows.Forms.CheckBox();
             this.button3 = new System.Windows.Forms.Button();
@@ -157,12 +157,12 @@ namespace SiteMonitor
             this.logyesno.Text = StringTable.GetString313();
             this.logyesno.UseVisualStyleBackColor = true;
             // 
-            // email_log
+            // log_folder
             // 
-            this.email_log.Location = new System.Drawing.Point(89, 83);
-            this.email_log.Name = StringTable.GetString314();
-            this.email_log.Size = new System.Drawing.Size(200, 20);
-            this.email_log.TabIndex = 5;
+            this.log_folder.Location = new System.Drawing.Point(89, 83);
+            this.log_folder.Name = StringTable.GetString314();
+            this.log_folder.Size = new System.Drawing.Size(200, 20);
+            this.log_folder.TabIndex = 5;
             // 
             // label1
             // 
@@ -182,15 +182,15 @@ namespace SiteMonitor
             this.label2.TabIndex = 7;
             this.label2.Text = StringTable.GetString316();
             // 
-            // emailLogBrowse
+            // logFolderBrowseButton
             // 
-            this.emailLogBrowse.Location = new System.Drawing.Point(295, 81);
-            this.emailLogBrowse.Name = StringTable.GetString317();
-            this.emailLogBrowse.Size = new System.Drawing.Size(70, 23);
-            this.emailLogBrowse.TabIndex = 8;
-            this.emailLogBrowse.Text = StringTable.GetString318();
-            this.emailLogBrowse.UseVisualStyleBackColor = true;
-            this.emailLogBrowse.Click += new System.EventHandler(this.LogFolderBrowse);
+            this.logFolderBrowseButton.Location = new System.Drawing.Point(295, 81);
+            this.logFolderBrowseButton.Name = StringTable.GetString317();
+            this.logFolderBrowseButton.Size = new System.Drawing.Size(70, 23);
+            this.logFolderBrowseButton.TabIndex = 8;
+            this.logFolderBrowseButton.Text = StringTable.GetString318();
+            this.logFolderBrowseButton.UseVisualStyleBackColor = true;
+            this.logFolderBrowseButton.Click += new System.EventHandler(this.LogFolderBrowse);
             // 
             // tabControl1
             // 
@@ -210,7 +210,7 @@ namespace SiteMonitor
             this.tabPage1.Controls.Add(this.label11);
             this.tabPage1.Controls.Add(this.timeout_duration);
             this.tabPage1.Controls.Add(this.label9);
-            this.tabPage1.Controls.Add(this.tls11check);
+            this.tabPage1.Controls.Add(this.ssl3check);
             this.tabPage1.Controls.Add(this.groupBox2);
             this.tabPage1.Controls.Add(this.label10);
             this.tabPage1.Controls.Add(this.poll_interval);
@@ -249,25 +249,25 @@ namespace SiteMonitor
             this.label9.TabIndex = 16;
             this.label9.Text = StringTable.GetString326();
             // 
-            // tls11check
+            // ssl3check
             // 
-            this.tls11check.AutoSize = true;
-            this.tls11check.Location = new System.Drawing.Point(20, 100);
-            this.tls11check.Name = StringTable.GetString327();
-            this.tls11check.Size = new System.Drawing.Size(155, 17);
-            this.tls11check.TabIndex = 15;
-            this.tls11check.Text = StringTable.GetString328();
-            this.tls11check.UseVisualStyleBackColor = true;
+            this.ssl3check.AutoSize = true;
+            this.ssl3check.Location = new System.Drawing.Point(20, 100);
+            this.ssl3check.Name = StringTable.GetString327();
+            this.ssl3check.Size = new System.Drawing.Size(155, 17);
+            this.ssl3check.TabIndex = 15;
+            this.ssl3check.Text = StringTable.GetString328();
+            this.ssl3check.UseVisualStyleBackColor = true;
             // 
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.logyesno);
             this.groupBox2.Controls.Add(this.Csvlogbox);
-            this.groupBox2.Controls.Add(this.email_log);
+            this.groupBox2.Controls.Add(this.log_folder);
             this.groupBox2.Controls.Add(this.label13);
             this.groupBox2.Controls.Add(this.label2);
             this.groupBox2.Controls.Add(this.log_maxsize);
-            this.groupBox2.Controls.Add(this.emailLogBrowse);
+            this.groupBox2.Controls.Add(this.logFolderBrowseButton);
             this.groupBox2.Controls.Add(this.label6);
             this.groupBox2.Location = new System.Drawing.Point(9, 132);
             this.groupBox2.Name = StringTable.GetString329();
@@ -385,7 +385,7 @@ namespace SiteMonitor
             this.groupBox4.Controls.Add(this.label16);
             this.groupBox4.Controls.Add(this.label23);
             this.groupBox4.Controls.Add(this.exec_path);
-            this.groupBox4.Controls.Add(this.manualupdatebutton);
+            this.groupBox4.Controls.Add(this.execPathBrowseButton);
             this.groupBox4.Location = new System.Drawing.Point(20, 21);
             this.groupBox4.Name = StringTable.GetString349();
             this.groupBox4.Size = new System.Drawing.Size(323, 178);
@@ -428,15 +428,15 @@ namespace SiteMonitor
             this.exec_path.Size = new System.Drawing.Size(277, 20);
             this.exec_path.TabIndex = 0;
             // 
-            // manualupdatebutton
+            // execPathBrowseButton
             // 
-            this.manualupdatebutton.Location = new System.Drawing.Point(224, 45);
-            this.manualupdatebutton.Name = StringTable.GetString358();
-            this.manualupdatebutton.Size = new System.Drawing.Size(75, 23);
-            this.manualupdatebutton.TabIndex = 1;
-            this.manualupdatebutton.Text = StringTable.GetString359();
-            this.manualupdatebutton.UseVisualStyleBackColor = true;
-            this.manualupdatebutton.Click += new System.EventHandler(this.manualupdatebutton_Click);
+            this.execPathBrowseButton.Location = new System.Drawing.Point(224, 45);
+            this.execPathBrowseButton.Name = StringTable.GetString358();
+            this.execPathBrowseButton.Size = new System.Drawing.Size(75, 23);
+            this.execPathBrowseButton.TabIndex = 1;
+            this.execPathBrowseButton.Text = StringTable.GetString359();
+            this.execPathBrowseButton.UseVisualStyleBackColor = true;
+            this.execPathBrowseButton.Click += new System.EventHandler(this.execPathBrowseButton_Click);
             // 
             // tabPage4
             // 
@@ -779,15 +779,15 @@ namespace SiteMonitor
         private System.Windows.Forms.TextBox poll_interval;
         private System.Windows.Forms.CheckBox checkForUpdates;
         private System.Windows.Forms.CheckBox logyesno;
-        private System.Windows.Forms.TextBox email_log;
+        private System.Windows.Forms.TextBox log_folder;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.FolderBrowserDialog logFolderBrowseDialog;
-        private System.Windows.Forms.Button emailLogBrowse;
+        private System.Windows.Forms.Button logFolderBrowseButton;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
-        private System.Windows.Forms.Button manualupdatebutton;
+        private System.Windows.Forms.Button execPathBrowseButton;
         private System.Windows.Forms.TextBox exec_path;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.TextBox log_maxsize;
@@ -818,7 +818,7 @@ namespace SiteMonitor
         private Label label11;
         private TextBox timeout_duration;
         private Label label9;
-        private CheckBox tls11check;
+        private CheckBox ssl3check;
         private GroupBox groupBox2;
         private CheckBox beeponfail;
         private CheckBox emailssl;

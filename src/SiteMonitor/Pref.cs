@@ -15,15 +15,15 @@ namespace SiteMonitor
         {
             InitializeComponent();
             clicklink.Visible = false;
-            // Setting the index here raises SelectedIndexChanged. That creates SMS_C and fills the
-            // panel before ShowPrefs loads any data.
+            // Setting the index here raises SelectedIndexChanged. That creates SMS_Clickatell and
+            // fills the panel before ShowPrefs loads any data.
             sms_provider_choice.SelectedIndex = 0;     // Clickatell
         }
 
         private void LogFolderBrowse(object sender, EventArgs e)
         {
             if (logFolderBrowseDialog.ShowDialog() == DialogResult.OK)
-                email_log.Text = logFolderBrowseDialog.SelectedPath;
+                log_folder.Text = logFolderBrowseDialog.SelectedPath;
         }
 
         private void Cancel_Click(object sender, EventArgs e)
@@ -57,7 +57,7 @@ namespace SiteMonitor
                 MessageBox.Show(this, StringTable.GetString293(), StringTable.GetString290(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (!Directory.Exists(email_log.Text))
+            if (!Directory.Exists(log_folder.Text))
             {
                 MessageBox.Show(this, StringTable.GetString294(), StringTable.GetString290(), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -89,19 +89,19 @@ namespace SiteMonitor
 
             dialog.poll_interval.Text = prefs.checkInterval.ToString();
             dialog.timeout_duration.Text = prefs.timeout.ToString();
-            dialog.email_log.Text = prefs.logFolder;
+            dialog.log_folder.Text = prefs.logFolder;
             dialog.logyesno.Checked = prefs.individualLog;
             dialog.checkForUpdates.Checked = prefs.checkUpdates;
-            dialog.tls11check.Checked = prefs.ssl3;
+            dialog.ssl3check.Checked = prefs.ssl3;
 
             // The radio is set before the address, server and user fields are filled. Checking a
             // radio runs smtpLogin_CheckedChanged, which blanks those fields, so filling them
             // first would lose the stored values.
             if (prefs.emailporto == (int)EmailPorto.SMTP)
                 dialog.smtpradioButton.Checked = true;
-            else if ((int)prefs.emailporto == (int)EmailPorto.SMTPCred)
+            else if (prefs.emailporto == (int)EmailPorto.SMTPCred)
                 dialog.smtpLogin.Checked = true;
-            else if ((int)prefs.emailporto == (int)EmailPorto.GMAIL)
+            else if (prefs.emailporto == (int)EmailPorto.GMAIL)
                 dialog.gmailradioButton.Checked = true;
 
             dialog.emailfrom.Text = prefs.emailAddrFrom;
@@ -123,22 +123,22 @@ namespace SiteMonitor
 
             dialog.emailuser.Text = prefs.emailuser;
             // The stored value is only decrypted when it differs from StringTable.GetString12().
-            // The same key string, StringTable.GetString137(), is used here and for encryption at
-            // line 164, so the two must stay in step.
+            // The same key string, StringTable.GetString137(), is used here and for encryption
+            // below, so the two must stay in step.
             if (prefs.emailpass != StringTable.GetString12())
                 dialog.emailpassword.Text = Cipher.Decrypt(prefs.emailpass, StringTable.GetString137());
 
             dialog.checksms.Checked = prefs.sms;
             // smsProvider is 1-based while the combo index is 0-based. For example, provider 2
-            // selects index 1, and line 183 converts back the same way.
+            // selects index 1, and the saving below converts back the same way.
             dialog.sms_provider_choice.SelectedIndex = prefs.smsProvider - 1;
             // The handler is called directly because setting SelectedIndex to the value it already
-            // has (0 from the constructor) raises no event. SMS_C or SMS_BudgetSMS must exist
-            // before SetData is called below.
+            // has (0 from the constructor) raises no event. SMS_Clickatell or SMS_BudgetSMS must
+            // exist before SetData is called below.
             dialog.checksms_CheckedChanged(null, null);
             if (prefs.smsProvider == 1)
             {
-                dialog.SMS_C.SetData(prefs);
+                dialog.SMS_Clickatell.SetData(prefs);
             }
             else
             {
@@ -180,11 +180,11 @@ namespace SiteMonitor
             if (prefs.timeout < 10000)
                 prefs.timeout = 10000;
 
-            prefs.ssl3 = dialog.tls11check.Checked;
+            prefs.ssl3 = dialog.ssl3check.Checked;
 
             prefs.checkUpdates = dialog.checkForUpdates.Checked;
             prefs.individualLog = dialog.logyesno.Checked;
-            prefs.logFolder = dialog.email_log.Text;
+            prefs.logFolder = dialog.log_folder.Text;
             prefs.emailAddrFrom = dialog.emailfrom.Text;
             prefs.emailAddrTo = dialog.emailto.Text;
             prefs.smtpServer = dialog.smtpserver.Text;
@@ -217,7 +217,7 @@ namespace SiteMonitor
             prefs.smsProvider = dialog.sms_provider_choice.SelectedIndex + 1;
             if (prefs.smsProvider == 1)
             {
-                dialog.SMS_C.GetData(prefs);
+                dialog.SMS_Clickatell.GetData(prefs);
             }
             else
             {
@@ -234,7 +234,7 @@ namespace SiteMonitor
                 if (myKey.GetValue(StringTable.GetString101()) == null)
                 {
                     if (dialog.runatstartup.Checked == true)
-                        myKey.SetValue(StringTable.GetString101(), Application.ExecutablePath.ToString() + StringTable.GetString123());
+                        myKey.SetValue(StringTable.GetString101(), Application.ExecutablePath + StringTable.GetString123());
                 }
                 else
                 {
@@ -252,7 +252,7 @@ namespace SiteMonitor
             return true;
         }
 
-        private void manualupdatebutton_Click(object sender, EventArgs e)
+        private void execPathBrowseButton_Click(object sender, EventArgs e)
         {
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 exec_path.Text = openFileDialog1.FileName;
@@ -451,7 +451,7 @@ namespace SiteMonitor
         }
 
         /// <summary>
-        /// Controls.Clear only detaches the provider control from the panel. The SMS_C and
+        /// Controls.Clear only detaches the provider control from the panel. The SMS_Clickatell and
         /// SMS_BudgetSMS instances are created once and then reused, so values typed into one
         /// provider survive switching to the other and back.
         /// </summary>
@@ -462,9 +462,9 @@ namespace SiteMonitor
             if (sms_provider_choice.SelectedIndex == 0)
             {
                 SMSGateway = new SMSG_Clickatell();
-                if (SMS_C == null)
-                    SMS_C = new SMSClickatell();
-                sms_customPanel.Controls.Add(SMS_C);
+                if (SMS_Clickatell == null)
+                    SMS_Clickatell = new SMSClickatell();
+                sms_customPanel.Controls.Add(SMS_Clickatell);
                 clicklink.Text = SMSGateway.SMSGatewayName;
             }
             else if (sms_provider_choice.SelectedIndex == 1)
