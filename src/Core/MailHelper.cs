@@ -15,8 +15,8 @@ namespace Core
         /// The running version, 2.2, is appended to the check URL and also compared against below.
         /// </summary>
         public static string updateCheckUrl = StringTable.GetString474() + 2.2.ToString(CultureInfo.InvariantCulture);
-        public static string defaultSender = StringTable.GetString475();
-        public static string defaultRecipient = StringTable.GetString476();
+        public static string downloadUrl = StringTable.GetString475();
+        public static string defaultSites = StringTable.GetString476();
 
         /// <summary>
         /// Three-state result: true if the server reports a version above 2.2, false for none or no

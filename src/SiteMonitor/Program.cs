@@ -12,13 +12,13 @@ namespace SiteMonitor
         [STAThread]
         private static void Main(string[] args)
         {
-            AppState.ly = Array.IndexOf(args, "/hidden") >= 0;
+            AppState.StartHidden = Array.IndexOf(args, "/hidden") >= 0;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             var window = new SiteMonitorWindow();
             // siteMonitor_Shown minimises a /hidden start; under Mono a minimise made that late
             // does not hold, one made before the window shows does.
-            if (AppState.ly)
+            if (AppState.StartHidden)
             {
                 window.WindowState = FormWindowState.Minimized;
             }

@@ -131,7 +131,7 @@ namespace SiteMonitor
             if (!File.Exists(sitesPath))
             {
                 StreamWriter sw = new StreamWriter(sitesPath);
-                sw.Write(MailHelper.defaultRecipient);
+                sw.Write(MailHelper.defaultSites);
                 sw.Close();
                 firstTime = true;
             }
@@ -181,7 +181,7 @@ namespace SiteMonitor
             {
                 File.Delete(sitesPath);
                 StreamWriter sw = new StreamWriter(sitesPath);
-                sw.Write(MailHelper.defaultRecipient);
+                sw.Write(MailHelper.defaultSites);
                 sw.Close();
                 dataSet = new DataSet(dataSetName);
                 dataSet.ReadXml(sitesPath);
@@ -194,7 +194,7 @@ namespace SiteMonitor
                 File.Delete(sitesPath);
                 MessageBox.Show(@"The configuration was invalid and has been automatically fixed.");
                 StreamWriter sw = new StreamWriter(sitesPath);
-                sw.Write(MailHelper.defaultRecipient);
+                sw.Write(MailHelper.defaultSites);
                 sw.Close();
                 dataSet = new DataSet(dataSetName);
                 dataSet.ReadXml(sitesPath);
@@ -520,7 +520,7 @@ namespace SiteMonitor
                 reg.Close();
             }
             // Check if we should hide on startup
-            if (AppState.ly)
+            if (AppState.StartHidden)
             {
                 WindowState = FormWindowState.Minimized;
             }
@@ -837,7 +837,7 @@ namespace SiteMonitor
             }
 
             // Create the site checker
-            SiteCheck sitecheck = new SiteCheck(AppState.lz);
+            SiteCheck sitecheck = new SiteCheck(AppState.UserAgent);
             
             // Go through all the URLs and check them
             for (var i = 0; i < dataSet.Tables[0].Rows.Count; i++)
@@ -1219,7 +1219,7 @@ namespace SiteMonitor
                          MessageBoxButtons.YesNoCancel,
                          MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        Process.Start(MailHelper.defaultSender);
+                        Process.Start(MailHelper.downloadUrl);
                     }
                 }
             }

@@ -53,7 +53,7 @@ namespace SiteMonitor.Tests
                 }
                 finally
                 {
-                    AppState.ly = false;
+                    AppState.StartHidden = false;
                 }
                 Assert.True(hidden);
             }
