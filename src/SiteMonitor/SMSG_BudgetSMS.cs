@@ -32,7 +32,7 @@ namespace SiteMonitor
                 string url = string.Format(StringTable.GetString485(), user, userid, handle, msg, StringTable.GetString101(), to.Trim());
                 using (TWebClient wc = SiteCheck.getWebClient())
                 {
-                    string pageBytes = wc.DownloadString(url);
+                    wc.DownloadString(url);
                 }
 
                 return true;

@@ -34,7 +34,7 @@ namespace SiteMonitor
                 string url = string.Format(StringTable.GetString483(), user, System.Web.HttpUtility.UrlEncode(pass), api, to.Trim(), msg);
                 using (TWebClient wc = SiteCheck.getWebClient())
                 {
-                    string pageBytes = wc.DownloadString(url);
+                    wc.DownloadString(url);
                 }
                 return true;
             }

@@ -25,8 +25,6 @@ namespace SiteMonitor
             public double Ms;
         }
 
-        private const string timeFormat = SiteLog.TimeFormat;
-
         private readonly List<LogPoint> points;
 
         private SiteGraph(string siteName, List<LogPoint> points)
@@ -76,7 +74,7 @@ namespace SiteMonitor
                     int code;
                     if (fields.Length == 5
                         && (fields[4].Length == 0 || fields[4] == siteName)
-                        && DateTime.TryParseExact(fields[0], timeFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out time)
+                        && DateTime.TryParseExact(fields[0], SiteLog.TimeFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out time)
                         && Enum.TryParse(fields[1], out result) && Enum.IsDefined(typeof(WebCheckResult), result)
                         && double.TryParse(fields[2], NumberStyles.Float, CultureInfo.InvariantCulture, out ms)
                         && int.TryParse(fields[3], NumberStyles.Integer, CultureInfo.InvariantCulture, out code))
@@ -128,9 +126,9 @@ namespace SiteMonitor
                 g.DrawString(Math.Round(max).ToString(CultureInfo.InvariantCulture), font, Brushes.Black, area.Left - 3, area.Top, right);
                 g.DrawString("0", font, Brushes.Black, area.Left - 3, area.Bottom, right);
                 right.LineAlignment = StringAlignment.Near;
-                g.DrawString(last.ToString(timeFormat, CultureInfo.InvariantCulture), font, Brushes.Black, area.Right, area.Bottom + 4, right);
+                g.DrawString(last.ToString(SiteLog.TimeFormat, CultureInfo.InvariantCulture), font, Brushes.Black, area.Right, area.Bottom + 4, right);
             }
-            g.DrawString(first.ToString(timeFormat, CultureInfo.InvariantCulture), font, Brushes.Black, area.Left, area.Bottom + 4);
+            g.DrawString(first.ToString(SiteLog.TimeFormat, CultureInfo.InvariantCulture), font, Brushes.Black, area.Left, area.Bottom + 4);
 
             if (line.Length > 1)
             {
